@@ -946,4 +946,114 @@ namespace VelraRia.Protection
             return (sbyte)_Right.get();
         }
     }
+
+    /// <summary>
+    /// 보호 데이터의 기반: 핸들마다 값을 무작위 키로 가려서 보관한다
+    /// </summary>
+    public class Variable
+    {
+        // 핸들별 { 키, 가려진 값 }
+        private static readonly System.Collections.Generic.Dictionary<System.IntPtr, long[]> slots = new System.Collections.Generic.Dictionary<System.IntPtr, long[]>();
+        private static readonly System.Random random = new System.Random();
+        private static int lastHandle;
+
+        protected readonly System.IntPtr handle;
+
+        protected Variable()
+        {
+            lock (slots)
+            {
+                handle = new System.IntPtr(++lastHandle);
+                long key = random.NextInt64();
+                slots.Add(handle, new long[] { key, key });
+            }
+        }
+
+        ~Variable()
+        {
+            lock (slots)
+            {
+                slots.Remove(handle);
+            }
+        }
+
+        private static long load(System.IntPtr handle)
+        {
+            lock (slots)
+            {
+                long[] slot = slots[handle];
+                return slot[0] ^ slot[1];
+            }
+        }
+
+        private static void store(System.IntPtr handle, long value)
+        {
+            lock (slots)
+            {
+                long[] slot = slots[handle];
+                slot[0] = random.NextInt64();
+                slot[1] = slot[0] ^ value;
+            }
+        }
+
+        protected static void VelraRiaSecureVariableGet8(System.IntPtr handle, out char value)
+        {
+            value = (char)load(handle);
+        }
+
+        protected static void VelraRiaSecureVariableSet8(System.IntPtr handle, char value)
+        {
+            store(handle, value);
+        }
+
+        protected static void VelraRiaSecureVariableGet16(System.IntPtr handle, out short value)
+        {
+            value = (short)load(handle);
+        }
+
+        protected static void VelraRiaSecureVariableSet16(System.IntPtr handle, short value)
+        {
+            store(handle, value);
+        }
+
+        protected static void VelraRiaSecureVariableGet32(System.IntPtr handle, out int value)
+        {
+            value = (int)load(handle);
+        }
+
+        protected static void VelraRiaSecureVariableSet32(System.IntPtr handle, int value)
+        {
+            store(handle, value);
+        }
+
+        protected static void VelraRiaSecureVariableGet64(System.IntPtr handle, out long value)
+        {
+            value = load(handle);
+        }
+
+        protected static void VelraRiaSecureVariableSet64(System.IntPtr handle, long value)
+        {
+            store(handle, value);
+        }
+
+        protected static void VelraRiaSecureVariableGet32F(System.IntPtr handle, out float value)
+        {
+            value = System.BitConverter.Int32BitsToSingle((int)load(handle));
+        }
+
+        protected static void VelraRiaSecureVariableSet32F(System.IntPtr handle, float value)
+        {
+            store(handle, System.BitConverter.SingleToInt32Bits(value));
+        }
+
+        protected static void VelraRiaSecureVariableGet64F(System.IntPtr handle, out double value)
+        {
+            value = System.BitConverter.Int64BitsToDouble(load(handle));
+        }
+
+        protected static void VelraRiaSecureVariableSet64F(System.IntPtr handle, double value)
+        {
+            store(handle, System.BitConverter.DoubleToInt64Bits(value));
+        }
+    }
 }
