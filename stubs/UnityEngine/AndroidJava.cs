@@ -92,9 +92,10 @@ namespace UnityEngine
             throw new Exception("java.lang.NoSuchMethodError: " + type.FullName + "." + methodName);
         }
 
+        // an AndroidJavaObject goes in as the Java object that it wraps, bytes as Java's signed bytes
         private static object[] Unwrap(object[] args)
         {
-            return Array.ConvertAll(args, arg => arg is AndroidJavaObject ? ((AndroidJavaObject)arg).instance : arg);
+            return Array.ConvertAll(args, arg => arg is AndroidJavaObject ? ((AndroidJavaObject)arg).instance : arg is byte[] ? Array.ConvertAll((byte[])arg, b => (sbyte)b) : arg);
         }
 
         private static T Result<T>(object result)

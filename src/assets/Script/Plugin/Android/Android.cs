@@ -135,15 +135,15 @@ namespace VelraRia
                 if (value is byte[]) {
                     current.Call ("putData", key, (byte[])value);
                 } else if (value is int || value is uint) {
-                    current.Call ("putData", key, (int)value);
+                    current.Call ("putData", key, Convert.ToInt32 (value));
                 } else if (value is long || value is ulong) {
-                    current.Call ("putData", key, (long)value);
+                    current.Call ("putData", key, Convert.ToInt64 (value));
                 } else if (value is sbyte || value is char) {
-                    current.Call ("putData", key, (char)value);
+                    current.Call ("putData", key, Convert.ToChar (value));
                 } else if (value is byte) {
                     current.Call ("putData", key, (byte)value);
                 } else if (value is short || value is ushort) {
-                    current.Call ("putData", key, (short)value);
+                    current.Call ("putData", key, Convert.ToInt16 (value));
                 } else if (value is string) {
                     current.Call ("putData", key, (string)value);
                 } else if (value is bool) {
@@ -194,15 +194,15 @@ namespace VelraRia
                 if (value is byte[]) {
                     current.Call ("addElement", (byte[])value);
                 } else if (value is int || value is uint) {
-                    current.Call ("addElement", new AndroidJavaObject ("java.lang.Integer", (int)value));
+                    current.Call ("addElement", new AndroidJavaObject ("java.lang.Integer", Convert.ToInt32 (value)));
                 } else if (value is long || value is ulong) {
-                    current.Call ("addElement", new AndroidJavaObject ("java.lang.Long", (long)value));
+                    current.Call ("addElement", new AndroidJavaObject ("java.lang.Long", Convert.ToInt64 (value)));
                 } else if (value is sbyte || value is char) {
-                    current.Call ("addElement", new AndroidJavaObject ("java.lang.Character", (char)value));
+                    current.Call ("addElement", new AndroidJavaObject ("java.lang.Character", Convert.ToChar (value)));
                 } else if (value is byte) {
                     current.Call ("addElement", new AndroidJavaObject ("java.lang.Byte", (byte)value));
                 } else if (value is short || value is ushort) {
-                    current.Call ("addElement", new AndroidJavaObject ("java.lang.Short", (short)value));
+                    current.Call ("addElement", new AndroidJavaObject ("java.lang.Short", Convert.ToInt16 (value)));
                 } else if (value is string) {
                     current.Call ("addElement", (string)value);
                 } else if (value is bool) {
