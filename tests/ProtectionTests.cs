@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using VelraRia.Protection;
 using Xunit;
 
@@ -35,5 +36,13 @@ public class ProtectionTests
         Assert.Equal(0, new SecureInt8((sbyte)-1).CompareTo((object)(sbyte)-1));
         Assert.True(new SecureInt16((ushort)65535).Equals((object)(short)-1));
         Assert.Throws<ArgumentException>(() => five.CompareTo("5"));
+    }
+
+    [Fact]
+    public void EqualValuesMeetInAHashSet()
+    {
+        HashSet<object> set = new HashSet<object> { new boolean(true), new float32(1.5f), new float64(-2.25), new SecureInt8('x'), new SecureInt16((short)-300), new SecureInt32(5), new SecureInt64(7L) };
+        object[] equals = { new boolean(true), new float32(1.5f), new float64(-2.25), new SecureInt8('x'), new SecureInt16((short)-300), new SecureInt32(5), new SecureInt64(7L) };
+        Assert.All(equals, value => Assert.True(set.Contains(value)));
     }
 }

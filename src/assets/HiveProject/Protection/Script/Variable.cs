@@ -79,7 +79,7 @@ namespace VelraRia.Protection
 
         public override int GetHashCode()
         {
-            return handle.ToInt32();
+            return get().GetHashCode();
         }
 
         public string ToString(System.IFormatProvider provider)
@@ -191,7 +191,7 @@ namespace VelraRia.Protection
 
         public override int GetHashCode()
         {
-            return handle.ToInt32();
+            return get().GetHashCode();
         }
 
         public string ToString(System.IFormatProvider provider)
@@ -303,7 +303,7 @@ namespace VelraRia.Protection
 
         public override int GetHashCode()
         {
-            return handle.ToInt32();
+            return get().GetHashCode();
         }
 
         public string ToString(System.IFormatProvider provider)
@@ -444,7 +444,7 @@ namespace VelraRia.Protection
 
         public override int GetHashCode()
         {
-            return handle.ToInt32();
+            return get().GetHashCode();
         }
 
         public string ToString(System.IFormatProvider provider)
@@ -588,7 +588,7 @@ namespace VelraRia.Protection
 
         public override int GetHashCode()
         {
-            return handle.ToInt32();
+            return get().GetHashCode();
         }
 
         public string ToString(System.IFormatProvider provider)
@@ -734,7 +734,7 @@ namespace VelraRia.Protection
 
         public override int GetHashCode()
         {
-            return handle.ToInt32();
+            return get().GetHashCode();
         }
 
         public string ToString(System.IFormatProvider provider)
@@ -908,7 +908,7 @@ namespace VelraRia.Protection
 
         public override int GetHashCode()
         {
-            return handle.ToInt32();
+            return get().GetHashCode();
         }
 
         public string ToString(System.IFormatProvider provider)

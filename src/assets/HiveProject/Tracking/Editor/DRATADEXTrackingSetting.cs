@@ -29,7 +29,11 @@ namespace VelraRia
             bool isDebug = VelraRiaTrackerSetting.IsDebugMode;
             VelraRiaTrackerSetting.Settings setting = null;
 
+#if UNITY_IOS
+            setting = VelraRiaTrackerSetting.IOSSetting;
+#else
             setting = VelraRiaTrackerSetting.AndroidSetting;
+#endif
             if (!isEmptySetting(setting))
             {
                 ret = new Dictionary<string, object>();
