@@ -152,9 +152,8 @@ namespace VelraRia
                     byte[] val;
                     try {
                         using (var stream = value as Stream) {
-                            var data = (int)stream.Length;
                             using (var reader = new System.IO.BinaryReader (stream)) {
-                                val = reader.ReadBytes (data);
+                                val = reader.ReadBytes ((int)stream.Length);
                             }
                         }
                     } catch (Exception e) {
@@ -211,9 +210,8 @@ namespace VelraRia
                     byte[] val;
                     try {
                         using (var stream = value as Stream) {
-                            var data = (int)stream.Length;
                             using (var reader = new System.IO.BinaryReader (stream)) {
-                                val = reader.ReadBytes (data);
+                                val = reader.ReadBytes ((int)stream.Length);
                             }
                         }
                     } catch (Exception e) {
